@@ -262,9 +262,9 @@ public class GartavikUI : MonoBehaviour
 			// same name also counts.
 			for (int i = 0; i < array.Length; i++)
 			{
-				if (Physics.Linecast(this.UICam.transform.position, array[i].go.transform.position, out this.hit))
+				if (Physics.Linecast(this.UICam.transform.position, array[i].SpotObject.transform.position, out this.hit))
 				{
-					if (this.hit.transform.name == array[i].go.name)
+					if (this.hit.transform.name == array[i].SpotObject.name)
 					{
 						array[i].visible = true;
 					}

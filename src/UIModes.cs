@@ -4,5 +4,5 @@
 public enum UIModes
 {
 	IPhone4, IPhone5, Ipad, IpadRetina, 
-	Android480, Android600, Android720, Android800, Android1080, Android1200, Android1600
+	Android480, Android600, Android720, Android800, Android1080, Android1200, Android1600, IphonePlus
 }
