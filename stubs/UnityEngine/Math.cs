@@ -75,7 +75,7 @@ namespace UnityEngine {
 
 		static float Degrees(double radians) {
 			double d = radians * 180 / Math.PI % 360;
-			return (float)(d < 0 ? d + 360 : d);
+			return (float)(d < 0 ? d + 360 : Math.Abs(d));
 		}
 
 		public static Quaternion Lerp(Quaternion a, Quaternion b, float t) {
@@ -110,7 +110,7 @@ namespace UnityEngine {
 
 		public bool Contains(Vector2 point) { return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height; }
 
-		public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
+		public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "(x:{0}, y:{1}, width:{2}, height:{3})", x, y, width, height); }
 	}
 
 	public static class Mathf {
