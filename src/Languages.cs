@@ -35,7 +35,7 @@ public class Languages : MonoBehaviour
         }
         else if (tmpLanguage == "French")
         {
-            PlayerPrefs.SetString("Language", "English");
+            PlayerPrefs.SetString("Language", "French");
         }
          else if (tmpLanguage == "Polish")
         {
@@ -75,8 +75,8 @@ public class Languages : MonoBehaviour
         text2 =
             "UM DIE V-STROM IM AUGMENTED REALITY-MODUS\n" +
             "(VIRTUELLE 3D-DARSTELLUNG) ZU ERLEBEN,\n" +
-            "ENÖTIGEN SIE EINEN AUSDRUCK DES MARKERS.\n" +
-            "B OHNE DEN AUSDRUCK KÖNNEN SIE\n" +
+            "BENÖTIGEN SIE EINEN AUSDRUCK DES MARKERS.\n" +
+            "OHNE DEN AUSDRUCK KÖNNEN SIE\n" +
             "DIE V-STROM 1000 NUR IN DER 360°\n" +
             "ANSICHT BETRACHTEN.";
 
