@@ -11,15 +11,15 @@ public class BikeSceneTests {
 	public void BikeLoaderBuildsItsPartsAfterHalfASecondFourFramesApart() {
 		Host.Play("", "frames 16");
 		BikeLoader loader = GameObject.FindWithTag("BikeLoader2").GetComponent<BikeLoader>();
-		Assert.Equal(0, loader.transform.childCount);
+		Assert.Null(GameObject.Find("/BikeLoader2(Clone)/Seat(Clone)"));
 		Host.Run("frames 1");
-		Assert.Equal("Seat(Clone)", loader.transform.GetChild(0).name);
+		Assert.NotNull(GameObject.Find("/BikeLoader2(Clone)/Seat(Clone)"));
 		Assert.Equal(0.5f, loader.loaded);
 		Host.Run("frames 2");
-		Assert.Equal(1, loader.transform.childCount);
+		Assert.Null(GameObject.Find("Exhaust(Clone)"));
 		Host.Run("frames 1");
 		Assert.Equal(1f, loader.loaded);
-		Assert.Equal("Exhaust(Clone)", loader.transform.GetChild(1).name);
+		Assert.NotNull(GameObject.Find("/BikeLoader2(Clone)/Exhaust(Clone)"));
 	}
 
 	[Fact]

@@ -39,7 +39,7 @@ public class StartScreenTests {
 		Assert.DoesNotContain("level loaded: GartavikBike", Host.Run("frames 15"));
 		Assert.Contains("level loaded: GartavikBike", Host.Run("frames 1"));
 		Assert.Null(GameObject.Find("StartScreen"));
-		Assert.Equal(2, GameObject.FindWithTag("BikeLoader2").transform.childCount);
+		Assert.NotNull(GameObject.Find("/BikeLoader2(Clone)/Exhaust(Clone)"));
 		Assert.NotNull(GameObject.Find("UICamera"));
 	}
 
@@ -64,7 +64,7 @@ public class StartScreenTests {
 		Host.Play("--language Spanish", "gui");
 		Assert.Equal("English", Host.Get<Languages>("StartScreen").language);
 		Assert.Contains("Language\tEnglish", Host.Prefs());
-		Host.Drawn("CONTINUE");
+		Assert.Contains(Engine.gui, c => c.content == "CONTINUE");
 	}
 
 	[Fact]

@@ -29,7 +29,7 @@ namespace UnityEngine {
 		public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		public static readonly List<string> log = new List<string>();
 		public static readonly List<GUICall> gui = new List<GUICall>();
-		public static int frameCount;
+		static int frameCount;
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<Object> doomed = new List<Object>();

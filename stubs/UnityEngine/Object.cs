@@ -32,8 +32,6 @@ namespace UnityEngine {
 
 		public override int GetHashCode() { return base.GetHashCode(); }
 
-		public override string ToString() { return name; }
-
 		public static Object Instantiate(Object original) { return Engine.Instantiate((GameObject)original); }
 
 		public static void Destroy(Object obj) { Engine.Destroy(obj); }
@@ -142,9 +140,6 @@ namespace UnityEngine {
 					value.children.Add(this);
 			}
 		}
-
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 
 		public void Rotate(Vector3 eulerAngles) { rotation = rotation * Quaternion.Euler(eulerAngles.x, eulerAngles.y, eulerAngles.z); }
 

@@ -8,7 +8,7 @@ using System.IO;
 using System.Linq;
 
 namespace UnityEngine {
-	public enum ScreenOrientation { Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight }
+	public enum ScreenOrientation { Portrait, LandscapeLeft, LandscapeRight }
 
 	public enum SystemLanguage {
 		Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian,
