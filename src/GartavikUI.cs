@@ -605,21 +605,19 @@ public class UIClass : MonoBehaviour
 				aspect = h / w;
 				bestDifX = float.PositiveInfinity;
 				bestDifY = float.PositiveInfinity;
-				// Both loops start at 2, so the 960x640 and 1136x640 entries are never picked
-				// here. A candidate is kept only when it beats the best so far on both axes at
-				// once. The first pass always beats infinity, so the result is at least 2.
+				// The loop starts at 2, so the 960x640 and 1136x640 entries are never picked
+				// here. A candidate is kept when its distance on both axes together is smaller
+				// than the best so far. The first pass always beats infinity, so the result is at
+				// least 2.
 				for (int i = 2; i < resolutions.Length; i++)
 				{
 					resDifX = Mathf.Abs(resolutions[i].x - h);
-					for (int j = 2; j < resolutions.Length; j++)
+					resDifY = Mathf.Abs(resolutions[i].y - w);
+					if (resDifX + resDifY < bestDifX + bestDifY)
 					{
-						resDifY = Mathf.Abs(resolutions[j].y - w);
-						if (resDifY < bestDifY && resDifX < bestDifX)
-						{
-							bestDifX = resDifX;
-							bestDifY = resDifY;
-							bestIndex = i;
-						}
+						bestDifX = resDifX;
+						bestDifY = resDifY;
+						bestIndex = i;
 					}
 				}
 				// The table index is cast straight to UIModes, so the order of the resolutions
@@ -686,15 +684,12 @@ public class UIClass : MonoBehaviour
 				for (int i = 2; i < resolutions.Length; i++)
 				{
 					resDifX = Mathf.Abs(resolutions[i].x - w);
-					for (int j = 2; j < resolutions.Length; j++)
+					resDifY = Mathf.Abs(resolutions[i].y - h);
+					if (resDifX + resDifY < bestDifX + bestDifY)
 					{
-						resDifY = Mathf.Abs(resolutions[j].y - h);
-						if (resDifY < bestDifY && resDifX < bestDifX)
-						{
-							bestDifX = resDifX;
-							bestDifY = resDifY;
-							bestIndex = i;
-						}
+						bestDifX = resDifX;
+						bestDifY = resDifY;
+						bestIndex = i;
 					}
 				}
 				this.UIMode = (UIModes)bestIndex;

@@ -652,7 +652,8 @@ public class Languages : MonoBehaviour
             "* Der Verbrauch wurde von GARTAVIK gemäß der WMTC Messmethode ermittelt.\n" +
             "Diese Tests wurden mit  einem Fahrer und ohne zusätzliche Zubehörausstattung\n" +
             "durchgeführt. Der Kraftstoffverbrauch kann in Abhängigkeit von Fahrstil,\n" +
-            "Wartungszustand des Fahrzeugs, Wetter, Straßenzustand, Reifenluftdruck, montiertem";
+            "Wartungszustand des Fahrzeugs, Wetter, Straßenzustand, Reifenluftdruck, montiertem\n" +
+            "Zubehör, Zuladung, Gewicht der Besatzung und vielen anderen Parametern abweichen.";
 
         // French, Polish and Dutch all show the English footnote.
         text5 = text1;

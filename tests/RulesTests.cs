@@ -22,10 +22,9 @@ public class RulesTests {
 	}
 
 	[Fact]
-	public void AnUnlistedSizeTakesTheFirstEntryNearerOnBothAxes() {
-		Assert.Equal(UIModes.Ipad, ScreenOf(1366, 768).UIMode);
-		Assert.Equal(UIModes.Android720, ScreenOf(1300, 740).UIMode);
-		Assert.Equal(UIModes.Android720, ScreenOf(740, 1300).UIMode);
+	public void AnUnlistedSizeTakesTheNearestEntry() {
+		Assert.Equal(UIModes.Android800, ScreenOf(1366, 768).UIMode);
+		Assert.Equal(UIModes.Android800, ScreenOf(768, 1366).UIMode);
 	}
 
 	[Fact]
@@ -50,6 +49,7 @@ public class RulesTests {
 		Languages languages = new Languages { language = "German" };
 		Assert.StartsWith("Starker", languages.GetHotSpot_label(3));
 		Assert.Equal("SPEZIFIKATIONEN", languages.GetInfoText_spec());
+		Assert.EndsWith("Parametern abweichen.", languages.GetInfoText_disclaimer());
 		languages.language = "French";
 		Assert.Equal("CONTINUER", languages.GetStartText_continue());
 		languages.language = "Polish";
