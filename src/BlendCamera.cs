@@ -45,7 +45,7 @@ using System.Collections;
 	
 	public IEnumerator  Start (){
 		backCam = GameObject.Find("/BackgroundImageCam/Background");
-		backImage = GameObject.Find("/BackgroundImageCam/BackgroundImage").guiTexture as GUITexture;
+		backImage = GameObject.Find("/BackgroundImageCam/BackgroundImage").guiTexture;
 		
 		lastFree_pos = freeCam.transform.position;
 		lastFree_rot = freeCam.transform.rotation;

@@ -47,25 +47,25 @@ public class GartavikUI : MonoBehaviour
 
 	public HotSpot info = null;
 
-	public float hideUI = (float)0;
+	public float hideUI = 0f;
 
 	public bool showInfoPanel = false;
 
 	public HotSpot[] hotspots = null;
 
-	public int hotspotID = (int)-1;
+	public int hotspotID = -1;
 
 	public RaycastHit hit;
 
-	public float hotspotMag = (float)0;
+	public float hotspotMag = 0f;
 
 	public Vector3 hotspotLast;
 
-	public float hotspotMagDelta = (float)0;
+	public float hotspotMagDelta = 0f;
 
 	public bool coloursON = false;
 
-	public int currentColour = (int)0;
+	public int currentColour = 0;
 
 	public bool accON = false;
 
@@ -77,25 +77,25 @@ public class GartavikUI : MonoBehaviour
 
 	public bool customTargetGood = false;
 
-	public float arTrackingFade = (float)0;
+	public float arTrackingFade = 0f;
 
 	public bool openingLower = true;
 
 	public bool openingUpper = true;
 
-	public float openingLowerf = (float)0;
+	public float openingLowerf = 0f;
 
-	public float openingUpperf = (float)0;
+	public float openingUpperf = 0f;
 
-	public float lowerMenu_X = (float)0;
+	public float lowerMenu_X = 0f;
 
-	public float lowerMenu_Y = (float)0;
+	public float lowerMenu_Y = 0f;
 
-	public float upperMenu_X = (float)0;
+	public float upperMenu_X = 0f;
 
-	public float upperMenu_Y = (float)0;
+	public float upperMenu_Y = 0f;
 
-	public float targetRotate = (float)0;
+	public float targetRotate = 0f;
 
 	public Material bikeMaterial = null;
 
@@ -125,13 +125,13 @@ public class GartavikUI : MonoBehaviour
 
 	public Texture2D[] paintColourTexturesOn = null;
 
-	private float w = (float)Screen.width;
+	private float w = Screen.width;
 
-	private float h = (float)Screen.height;
+	private float h = Screen.height;
 
-	private float a = (float)0;
+	private float a = 0f;
 
-	public int languageSelected = (int)0;
+	public int languageSelected = 0;
 
 	private MobileMovieTexture m_movieTexture = null;
 
@@ -151,7 +151,7 @@ public class GartavikUI : MonoBehaviour
 		{
 			UnityEngine.Object.Instantiate(this.bikeLoader2);
 		}
-		this.m_movieTexture = (MobileMovieTexture)this.gameObject.GetComponent(typeof(MobileMovieTexture));
+		this.m_movieTexture = this.gameObject.GetComponent<MobileMovieTexture>();
 		// These values reset the body material on each Awake. The colour equals the first entry of
 		// every paint list, so the bike starts on paint 0.
 		this.bikeMaterial.SetColor("_Color", new Color(0.98f, 0.978f, 0.971f, 1f));
@@ -167,12 +167,12 @@ public class GartavikUI : MonoBehaviour
     public virtual IEnumerator Start()
 	{
 		StartCoroutine(GetLangauges());
-		w = (float)Screen.width;
-		h = (float)Screen.height;
-		upperMenu_X = w * (float)-0.082;
+		w = Screen.width;
+		h = Screen.height;
+		upperMenu_X = w * -0.082f;
 		// Counts real frame time up to about 0.64 seconds, then pins the value at 0.65 so later
 		// code sees a fixed end value.
-		while (arTrackingFade < (float)0.64)
+		while (arTrackingFade < 0.64f)
 		{
 			arTrackingFade = this.arTrackingFade + Time.deltaTime;
 			yield return new WaitForEndOfFrame();
@@ -419,7 +419,7 @@ public class TrialUI : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		GUI.DrawTextureWithTexCoords(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.icons, this.infoCoords);
+		GUI.DrawTextureWithTexCoords(new Rect(0f, 0f, Screen.width, Screen.height), this.icons, this.infoCoords);
 	}
 
 	public virtual void Main()
@@ -481,15 +481,15 @@ public class UIClass : MonoBehaviour
 
 	public Vector3[] resolutions;
 
-	public float aspect = (float)0;
+	public float aspect = 0f;
 
-	public int lastMode = (int)0;
+	public int lastMode = 0;
 
 	public Rect screenRect = default(Rect);
 
-	private float w = (float)0;
+	private float w = 0f;
 
-	private float h = (float)0;
+	private float h = 0f;
 
 	public bool testMode = false;
 
@@ -530,8 +530,8 @@ public class UIClass : MonoBehaviour
 	{
 		// Runs on every OnGUI call, so the mode follows rotation and resizing; the table is
 		// rebuilt on each call.
-		w = (float)Screen.width;
-		h = (float)Screen.height;
+		w = Screen.width;
+		h = Screen.height;
 		this.screenRect = new Rect(0f, 0f, w, h);
 		this.resolutions[0] = new Vector3(960f, 640f, 1.5f);
 		this.resolutions[1] = new Vector3(1136f, 640f, 1.775f);
