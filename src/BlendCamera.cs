@@ -16,11 +16,11 @@ using System.Collections;
 	public GameObject glowObject;
 	public GUITexture backImage;
 	
-	public Vector3 lastAR_pos = new Vector3(0,0,0);
+	public Vector3 lastAR_pos = Vector3.zero;
 	public Quaternion lastAR_rot = new Quaternion(0,0,0,0);
 	public float lastAR_fov;
 	
-	public Vector3 lastFree_pos = new Vector3(0,0,0);
+	public Vector3 lastFree_pos = Vector3.zero;
 	public Quaternion lastFree_rot = new Quaternion(0,0,0, 0);
 	public float lastFree_fov;
 	
@@ -71,10 +71,9 @@ using System.Collections;
 			camera.fieldOfView = Mathf.Lerp(lastAR_fov,lastFree_fov,switchTime);
 			
 			// Backdrop fades in up to half opacity, e.g. 0.25 at halfway.
-			float temp = Mathf.Lerp(0,0.5f,switchTime);
-			Color temp2 = backImage.color;
-			temp2.a = temp;
-			backImage.color = temp2;
+			Color backColor = backImage.color;
+			backColor.a = Mathf.Lerp(0,0.5f,switchTime);
+			backImage.color = backColor;
 			switchTime+=Time.deltaTime;
 				
 			// At the end the blend camera hands over to the free camera, and the alpha is snapped
@@ -87,10 +86,9 @@ using System.Collections;
 				backCam.camera.enabled = true;
 				gartavikUI.UICam = freeCam.camera;
 			
-				float temp1 = 0.5f;
-				Color temp3 = backImage.color;
-				temp3.a = temp1;
-				backImage.color = temp3;
+				Color endColor = backImage.color;
+				endColor.a = 0.5f;
+				backImage.color = endColor;
 				lightingBlend1.SetActive(false);
 				lightingBlend2.SetActive(false);
 				lightingAR1.SetActive(false);
@@ -125,10 +123,9 @@ using System.Collections;
 		freeCam.camera.enabled = false;
 		arCam.camera.enabled = true;
 		
-		float temp1 = 0;
-		Color temp2 = backImage.color;
-		temp2.a = temp1;
-		backImage.color = temp2;
+		Color backColor = backImage.color;
+		backColor.a = 0;
+		backImage.color = backColor;
 		
 		backCam.camera.enabled = false;
 		backImage.enabled = false;

@@ -256,26 +256,25 @@ public class GartavikUI : MonoBehaviour
 		// When this camera is disabled the flags are not updated and keep their last values.
 		if (this.GetComponent<Camera>().enabled)
 		{
-			HotSpot[] array = this.hotspots;
 			// A hotspot counts as visible only when the first collider on the line from the UI
 			// camera is the hotspot's own object. The match is by name, so another object with the
 			// same name also counts.
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < this.hotspots.Length; i++)
 			{
-				if (Physics.Linecast(this.UICam.transform.position, array[i].SpotObject.transform.position, out this.hit))
+				if (Physics.Linecast(this.UICam.transform.position, this.hotspots[i].SpotObject.transform.position, out this.hit))
 				{
-					if (this.hit.transform.name == array[i].SpotObject.name)
+					if (this.hit.transform.name == this.hotspots[i].SpotObject.name)
 					{
-						array[i].visible = true;
+						this.hotspots[i].visible = true;
 					}
 					else
 					{
-						array[i].visible = false;
+						this.hotspots[i].visible = false;
 					}
 				}
 				else
 				{
-					array[i].visible = false;
+					this.hotspots[i].visible = false;
 				}
 			}
 		}
@@ -294,8 +293,7 @@ public class GartavikUI : MonoBehaviour
 		GameObject gameObject2 = null;
 		// The tagged objects are looked up only while accessories is unset, then reused. If only
 		// accessoriesOff is missing it is not searched for again.
-		bool flag = this.accessories == null;
-		if (flag)
+		if (this.accessories == null)
 		{
 			gameObject = GameObject.FindWithTag("Accessories");
 			this.accessories = gameObject;
@@ -515,8 +513,7 @@ public class UIClass : MonoBehaviour
 	public virtual void LoadIcons()
 	{
 		// Both branches load the same atlas, so the mode does not change the icons.
-		bool flag = this.UIMode == UIModes.IpadRetina;
-		if (flag)
+		if (this.UIMode == UIModes.IpadRetina)
 		{
 			this.icons = (Texture2D)Resources.Load("Icons_map", typeof(Texture2D));
 		}

@@ -140,13 +140,9 @@ public class Start : MonoBehaviour {
 		GUI.DrawTextureWithTexCoords(instructionsRect.rects[(int) uiClass.UIMode], uiClass.icons, uiClass.GetCoords("Button"));
 		GUI.DrawTextureWithTexCoords(continueRect.rects[(int) uiClass.UIMode], uiClass.icons, uiClass.GetCoords("Button"));
 		
-		string instructionsText = null;
-		string clickButtonText = null;
-		string continueButtonText = null;
-		
-		instructionsText = languages.GetStartText_instructions();
-		clickButtonText = languages.GetStartText_gettarget();
-		continueButtonText = languages.GetStartText_continue();
+		string instructionsText = languages.GetStartText_instructions();
+		string clickButtonText = languages.GetStartText_gettarget();
+		string continueButtonText = languages.GetStartText_continue();
 		
 		
 		// The skin needs one style per mode, named "InvisibleButton_" plus the UIMode name. The
