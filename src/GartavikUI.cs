@@ -198,20 +198,20 @@ public class GartavikUI : MonoBehaviour
 		{
 			new Color(0.98f, 0.978f, 0.971f, 1f),
 			new Color(0.682f, 0.133f, 0.137f, 1f),
-			new Color(0f, 0f, 0f, 1f),
+			Color.black,
 			new Color(0.58f, 0.49f, 0.364f, 1f)
 		};
 		Color[] englishPaints = new Color[]
 		{
 			new Color(0.98f, 0.978f, 0.971f, 1f),
 			new Color(0.682f, 0.133f, 0.137f, 1f),
-			new Color(0f, 0f, 0f, 1f)
+			Color.black
 		};
 		Color[] frenchPaints = new Color[]
 		{
 			new Color(0.98f, 0.978f, 0.971f, 1f),
 			new Color(0.682f, 0.133f, 0.137f, 1f),
-			new Color(0f, 0f, 0f, 1f)
+			Color.black
 		};
 		// Waits for Languages to finish so the language string is final before paints are chosen.
 		while (!this.languages.languagesSet)
@@ -282,9 +282,9 @@ public class GartavikUI : MonoBehaviour
 
     public virtual Vector2 GetRadial(float originX, float originY, float radius, float angle)
     {
-        // 0.0174532924 is pi/180, turning degrees into radians. Example: radius 10, angle 90,
-        // origin (5,5) gives about (5,15).
-        return new Vector2(radius * Mathf.Cos(angle * 0.0174532924f) + originX, radius * Mathf.Sin(angle * 0.0174532924f) + originY);
+        // Deg2Rad turns degrees into radians. Example: radius 10, angle 90, origin (5,5) gives
+        // about (5,15).
+        return new Vector2(radius * Mathf.Cos(angle * Mathf.Deg2Rad) + originX, radius * Mathf.Sin(angle * Mathf.Deg2Rad) + originY);
     }
 
 	public virtual void SetActiveAccessories(bool active)
