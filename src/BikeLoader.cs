@@ -20,14 +20,14 @@ using System;
 	public float loaded;
 	
 	public IEnumerator  LoadBike (){
-		int iter = bikeParts.Length;
-		float iter2 = 0;
-		foreach(GameObject g in bikeParts){
-			GameObject k =(GameObject) Instantiate(g);
-			k.transform.parent = transform;
-			iter2+=1;
+		int partCount = bikeParts.Length;
+		float partsBuilt = 0;
+		foreach(GameObject prefab in bikeParts){
+			GameObject part =(GameObject) Instantiate(prefab);
+			part.transform.parent = transform;
+			partsBuilt+=1;
 			// Fraction of parts built, e.g. 3 of 4 gives 0.75; an empty array never runs the loop.
-			loaded = iter2/iter;
+			loaded = partsBuilt/partCount;
 			// Four frames between parts spread the instantiation cost and let progress be drawn.
 			yield return new WaitForEndOfFrame();
 			yield return new WaitForEndOfFrame();
