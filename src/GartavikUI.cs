@@ -166,7 +166,7 @@ public class GartavikUI : MonoBehaviour
 
     public virtual IEnumerator Start()
 	{
-		StartCoroutine(GetLangauges());
+		StartCoroutine(GetLanguages());
 		w = Screen.width;
 		h = Screen.height;
 		upperMenu_X = w * -0.082f;
@@ -190,7 +190,7 @@ public class GartavikUI : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator GetLangauges()
+	public virtual IEnumerator GetLanguages()
 	{
 		// German offers four paints and the rest three, so any colour index used with paintColours
 		// must stay below the length of the current list.
@@ -289,31 +289,31 @@ public class GartavikUI : MonoBehaviour
 
 	public virtual void SetActiveAccessories(bool active)
 	{
-		GameObject gameObject = null;
-		GameObject gameObject2 = null;
+		GameObject onGroup = null;
+		GameObject offGroup = null;
 		// The tagged objects are looked up only while accessories is unset, then reused. If only
 		// accessoriesOff is missing it is not searched for again.
 		if (this.accessories == null)
 		{
-			gameObject = GameObject.FindWithTag("Accessories");
-			this.accessories = gameObject;
-			gameObject2 = GameObject.FindWithTag("AccessoriesOff");
-			this.accessoriesOff = gameObject2;
+			onGroup = GameObject.FindWithTag("Accessories");
+			this.accessories = onGroup;
+			offGroup = GameObject.FindWithTag("AccessoriesOff");
+			this.accessoriesOff = offGroup;
 		}
 		else
 		{
-			gameObject = this.accessories;
-			gameObject2 = this.accessoriesOff;
+			onGroup = this.accessories;
+			offGroup = this.accessoriesOff;
 		}
-		if (gameObject)
+		if (onGroup)
 		{
 			// The two groups are always set to opposite states, so the bike shows either the
 			// accessory parts or their replacements.
-			gameObject.SetActiveRecursively(active);
+			onGroup.SetActiveRecursively(active);
 		}
-		if (gameObject2)
+		if (offGroup)
 		{
-			gameObject2.SetActiveRecursively(!active);
+			offGroup.SetActiveRecursively(!active);
 		}
 	}
 
@@ -430,18 +430,18 @@ public class UIRect
 {
 	public Rect[] rects = null;
 
-	private bool cf = false;
+	private bool allocated = false;
 
 	/// <summary>
-	/// All twelve slots start as copies of the same rect; the cf guard only decides whether the
-	/// array is allocated.
+	/// All twelve slots start as copies of the same rect; the allocated guard only decides whether
+	/// the array is allocated.
 	/// </summary>
 	public UIRect(Rect rect)
 	{
-		if (!this.cf)
+		if (!this.allocated)
 		{
 			this.rects = new Rect[12];
-			this.cf = true;
+			this.allocated = true;
 		}
 		this.rects[0] = new Rect(rect);
 		this.rects[1] = new Rect(rect);
@@ -459,12 +459,12 @@ public class UIRect
 
 	public UIRect()
 	{
-		if (this.cf)
+		if (this.allocated)
 		{
 			return;
 		}
 		this.rects = new Rect[12];
-		this.cf = true;
+		this.allocated = true;
 	}
 }
 
@@ -707,165 +707,164 @@ public class UIClass : MonoBehaviour
 	/// </summary>
 	public virtual Rect GetCoords(string coord)
 	{
-		Rect a;
-		a = default(Rect);
+		Rect coords = default(Rect);
 		if (coord == "Button")
 		{
-			a = new Rect(0f, 0.125f, 0.5f, 0.125f);
+			coords = new Rect(0f, 0.125f, 0.5f, 0.125f);
 		}
 		else
 		{
 			if (coord == "vstromLand")
 			{
-				a = new Rect(0.625f, 0.125f, 0.124f, 0.874f);
+				coords = new Rect(0.625f, 0.125f, 0.124f, 0.874f);
 			}
 			else
 			{
 				if (coord == "vstromPort")
 				{
-					a = new Rect(0.001f, 0.001f, 0.874f, 0.124f);
+					coords = new Rect(0.001f, 0.001f, 0.874f, 0.124f);
 				}
 				else
 				{
 					if (coord == "infoButton")
 					{
-						a = new Rect(0f, 0.875f, 0.125f, 0.125f);
+						coords = new Rect(0f, 0.875f, 0.125f, 0.125f);
 					}
 					else
 					{
 						if (coord == "arButton")
 						{
-							a = new Rect(0.125f, 0.875f, 0.125f, 0.125f);
+							coords = new Rect(0.125f, 0.875f, 0.125f, 0.125f);
 						}
 						else
 						{
 							if (coord == "m360Button")
 							{
-								a = new Rect(0.25f, 0.875f, 0.125f, 0.125f);
+								coords = new Rect(0.25f, 0.875f, 0.125f, 0.125f);
 							}
 							else
 							{
 								if (coord == "targetButton")
 								{
-									a = new Rect(0f, 0.75f, 0.125f, 0.125f);
+									coords = new Rect(0f, 0.75f, 0.125f, 0.125f);
 								}
 								else
 								{
 									if (coord == "playButton")
 									{
-										a = new Rect(0.125f, 0.75f, 0.125f, 0.125f);
+										coords = new Rect(0.125f, 0.75f, 0.125f, 0.125f);
 									}
 									else
 									{
 										if (coord == "menuButton")
 										{
-											a = new Rect(0.25f, 0.75f, 0.125f, 0.125f);
+											coords = new Rect(0.25f, 0.75f, 0.125f, 0.125f);
 										}
 										else
 										{
 											if (coord == "closeButton")
 											{
-												a = new Rect(0.5f, 0.625f, 0.125f, 0.125f);
+												coords = new Rect(0.5f, 0.625f, 0.125f, 0.125f);
 											}
 											else
 											{
 												if (coord == "black")
 												{
-													a = new Rect(0.505f, 0.505f, 0.115f, 0.115f);
+													coords = new Rect(0.505f, 0.505f, 0.115f, 0.115f);
 												}
 												else
 												{
 													if (coord == "grey")
 													{
-														a = new Rect(0.55f, 0.3f, 0.05f, 0.05f);
+														coords = new Rect(0.55f, 0.3f, 0.05f, 0.05f);
 													}
 													else
 													{
 														if (coord == "photoButton")
 														{
-															a = new Rect(0f, 0.5f, 0.25f, 0.25f);
+															coords = new Rect(0f, 0.5f, 0.25f, 0.25f);
 														}
 														else
 														{
 															if (coord == "colour3Button")
 															{
-																a = new Rect(0.251f, 0.501f, 0.248f, 0.248f);
+																coords = new Rect(0.251f, 0.501f, 0.248f, 0.248f);
 															}
 															else
 															{
 																if (coord == "colour4Button")
 																{
-																	a = new Rect(0.001f, 0.251f, 0.248f, 0.248f);
+																	coords = new Rect(0.001f, 0.251f, 0.248f, 0.248f);
 																}
 																else
 																{
 																	if (coord == "bikeButton")
 																	{
-																		a = new Rect(0.251f, 0.251f, 0.248f, 0.248f);
+																		coords = new Rect(0.251f, 0.251f, 0.248f, 0.248f);
 																	}
 																	else
 																	{
 																		if (coord == "hotspot")
 																		{
-																			a = new Rect(0.503f, 0.376f, 0.119f, 0.119f);
+																			coords = new Rect(0.503f, 0.376f, 0.119f, 0.119f);
 																		}
 																		else
 																		{
 																			if (coord == "hotspotBoxTL")
 																			{
-																				a = new Rect(0.375f, 0.875f, 0.125f, 0.125f);
+																				coords = new Rect(0.375f, 0.875f, 0.125f, 0.125f);
 																			}
 																			else
 																			{
 																				if (coord == "hotspotBoxTR")
 																				{
-																					a = new Rect(0.5f, 0.875f, 0.125f, 0.125f);
+																					coords = new Rect(0.5f, 0.875f, 0.125f, 0.125f);
 																				}
 																				else
 																				{
 																					if (coord == "hotspotBoxBL")
 																					{
-																						a = new Rect(0.375f, 0.75f, 0.125f, 0.125f);
+																						coords = new Rect(0.375f, 0.75f, 0.125f, 0.125f);
 																					}
 																					else
 																					{
 																						if (coord == "hotspotBoxBR")
 																						{
-																							a = new Rect(0.5f, 0.75f, 0.125f, 0.125f);
+																							coords = new Rect(0.5f, 0.75f, 0.125f, 0.125f);
 																						}
 																						else
 																						{
 																							if (coord == "UKFlag")
 																							{
-																								a = new Rect(0.75f, 0.875f, 0.125f, 0.125f);
+																								coords = new Rect(0.75f, 0.875f, 0.125f, 0.125f);
 																							}
 																							else
 																							{
 																								if (coord == "DEFlag")
 																								{
-																									a = new Rect(0.75f, 0.75f, 0.125f, 0.125f);
+																									coords = new Rect(0.75f, 0.75f, 0.125f, 0.125f);
 																								}
 																								else
 																								{
 																									if (coord == "FRFlag")
 																									{
-																										a = new Rect(0.75f, 0.625f, 0.125f, 0.125f);
+																										coords = new Rect(0.75f, 0.625f, 0.125f, 0.125f);
 																									}
 																									else
 																									{
 																										if (coord == "PLFlag")
 																										{
-																											a = new Rect(0.75f, 0.5f, 0.125f, 0.125f);
+																											coords = new Rect(0.75f, 0.5f, 0.125f, 0.125f);
 																										}
 																										else
 																										{
 																											if (coord == "NLFlag")
 																											{
-																												a = new Rect(0.75f, 0.375f, 0.125f, 0.125f);
+																												coords = new Rect(0.75f, 0.375f, 0.125f, 0.125f);
 																											}
 																											else
 																											{
-																												a = new Rect(0.9f, 0.9f, 0.05f, 0.05f);
+																												coords = new Rect(0.9f, 0.9f, 0.05f, 0.05f);
 																											}
 																										}
 																									}
@@ -892,7 +891,7 @@ public class UIClass : MonoBehaviour
 				}
 			}
 		}
-		return a;
+		return coords;
 	}
 
 	public virtual Rect Upsize(Rect rect, float scale)
