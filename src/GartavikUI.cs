@@ -387,10 +387,6 @@ public class GartavikUI : MonoBehaviour
 	}
 
 
-	public virtual void Main()
-	{
-	}
-
 	private string postText;
 	public Texture2D postCapture;
 	private bool openShareIntent;
@@ -418,10 +414,6 @@ public class TrialUI : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.DrawTextureWithTexCoords(new Rect(0f, 0f, Screen.width, Screen.height), this.icons, this.infoCoords);
-	}
-
-	public virtual void Main()
-	{
 	}
 }
 
@@ -900,9 +892,5 @@ public class UIClass : MonoBehaviour
 		// centred on (20,20).
 		rect = new Rect(rect.x - rect.width * (scale / 2f) + rect.width / 2f, rect.y - rect.height * (scale / 2f) + rect.height / 2f, rect.width * scale, rect.height * scale);
 		return rect;
-	}
-
-	public virtual void Main()
-	{
 	}
 }

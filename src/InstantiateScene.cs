@@ -25,6 +25,4 @@ public class InstantiateScene : MonoBehaviour {
         // Give the scene the correct name
         scene.name = scenePrefab.name;
     }
-    public virtual void Main () {
-    }
 }
