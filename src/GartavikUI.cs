@@ -413,7 +413,11 @@ public class TrialUI : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		GUI.DrawTextureWithTexCoords(new Rect(0f, 0f, Screen.width, Screen.height), this.icons, this.infoCoords);
+		GUI.DrawTextureWithTexCoords(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.icons, this.infoCoords);
+	}
+
+	public virtual void Main()
+	{
 	}
 }
 
